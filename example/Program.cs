@@ -12,11 +12,8 @@ public static class Program
         p1_gracz_strzela shooter = player.AddComponent<p1_gracz_strzela>();
         shooter.w_gore = Program.Prefab<p1_naboj_w_gore>("w_gore", "Untagged").gameObject;
         shooter.w_prawo = Program.Prefab<p1_naboj_w_prawo>("w_prawo", "w_prawo_tag").gameObject;
-        p1_naboj_w_prawo left = Program.Prefab<p1_naboj_w_prawo>("w_lewo", "w_lewo_tag");
-        p1_naboj_w_prawo down = Program.Prefab<p1_naboj_w_prawo>("w_dol", "w_dol_tag");
-        left.speed = down.speed = -6;
-        shooter.w_lewo = left.gameObject;
-        shooter.w_dol = down.gameObject;
+        shooter.w_lewo = Program.Prefab<p1_naboj_w_prawo>("w_lewo", "w_lewo_tag").gameObject;
+        shooter.w_dol = Program.Prefab<p1_naboj_w_prawo>("w_dol", "w_dol_tag").gameObject;
         Engine.scene.Add(player);
         return player;
     }

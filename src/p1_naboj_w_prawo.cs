@@ -29,14 +29,14 @@ public class p1_naboj_w_prawo : MonoBehaviour
         }
         else if (this.gameObject.tag == "w_lewo_tag")
         {
-            int currentSpeed = this.speed;
+            int currentSpeed = -this.speed;
             object velocity = UnityRuntimeServices.GetProperty(component, "velocity");
             RuntimeServices.SetProperty(velocity, "x", currentSpeed);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", velocity) });
         }
         else if (this.gameObject.tag == "w_dol_tag")
         {
-            int currentSpeed = this.speed;
+            int currentSpeed = -this.speed;
             object velocity = UnityRuntimeServices.GetProperty(component, "velocity");
             RuntimeServices.SetProperty(velocity, "y", currentSpeed);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", velocity) });
