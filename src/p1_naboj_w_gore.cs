@@ -16,11 +16,10 @@ public class p1_naboj_w_gore : MonoBehaviour
     public virtual void Start()
     {
         Component component = this.GetComponent("Rigidbody2D");
-        int currentSpeed = this.speed;
         // velocity is a Vector2 copy; only its y changes, and the propagate step writes it back to
         // the body, or the change is lost.
         object velocity = UnityRuntimeServices.GetProperty(component, "velocity");
-        RuntimeServices.SetProperty(velocity, "y", currentSpeed);
+        RuntimeServices.SetProperty(velocity, "y", this.speed);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", velocity) });
     }
 

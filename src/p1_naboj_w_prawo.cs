@@ -21,24 +21,21 @@ public class p1_naboj_w_prawo : MonoBehaviour
         // other tag leaves velocity unchanged.
         if (this.gameObject.tag == "w_prawo_tag")
         {
-            int currentSpeed = this.speed;
             object velocity = UnityRuntimeServices.GetProperty(component, "velocity");
-            RuntimeServices.SetProperty(velocity, "x", currentSpeed);
+            RuntimeServices.SetProperty(velocity, "x", this.speed);
             // Writes the changed Vector2 copy back to the body; without it the new x is lost.
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", velocity) });
         }
         else if (this.gameObject.tag == "w_lewo_tag")
         {
-            int currentSpeed = -this.speed;
             object velocity = UnityRuntimeServices.GetProperty(component, "velocity");
-            RuntimeServices.SetProperty(velocity, "x", currentSpeed);
+            RuntimeServices.SetProperty(velocity, "x", -this.speed);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", velocity) });
         }
         else if (this.gameObject.tag == "w_dol_tag")
         {
-            int currentSpeed = -this.speed;
             object velocity = UnityRuntimeServices.GetProperty(component, "velocity");
-            RuntimeServices.SetProperty(velocity, "y", currentSpeed);
+            RuntimeServices.SetProperty(velocity, "y", -this.speed);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", velocity) });
         }
     }
